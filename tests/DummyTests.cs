@@ -1,0 +1,17 @@
+using Xunit;
+
+namespace LansaNor.NET.Extensions.IO.Tests
+{
+    public class DummyTests
+    {
+        [Fact]
+        public void GetExampleShowsThreeCalls()
+        {
+            var example = new Dummy().GetExample();
+            Assert.Equal(3, example.Count);
+            Assert.Equal(new int[] { 1, 7 }, example["IndexOf(char[] values)"]);
+            Assert.Equal(false, example["Match(string pattern)"]);
+            Assert.Equal("!tleW ollaH", example["Reverse()"]);
+        }
+    }
+}
