@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Xunit;
 
 namespace LansaNor.NET.Extensions.IO.Tests
@@ -7,7 +8,7 @@ namespace LansaNor.NET.Extensions.IO.Tests
         [Fact]
         public void GetExampleShowsThreeCalls()
         {
-            var example = new Dummy().GetExample();
+            Dictionary<string, object> example = new Dummy().GetExample();
             Assert.Equal(3, example.Count);
             Assert.Equal(new int[] { 1, 7 }, example["IndexOf(char[] values)"]);
             Assert.Equal(false, example["Match(string pattern)"]);
