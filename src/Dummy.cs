@@ -10,7 +10,7 @@ namespace LansaNor.NET.Extensions.IO {
     public Dictionary<string, object> GetExample () {
       Dictionary<string, object> dict = new Dictionary<string, object>();
       dict.Add("IndexOf(char[] values)", XtString.IndexOf(DummyString, new char[] { 'a', 'e' }));
-      dict.Add("Match(string pattern)", XtString.Match(DummyString, "/Welt/"));
+      dict.Add("Match(string pattern)", XtString.Match(DummyString, "Welt"));
       dict.Add("Reverse()", XtString.Reverse(DummyString));
       return dict;
     }

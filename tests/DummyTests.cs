@@ -11,7 +11,7 @@ namespace LansaNor.NET.Extensions.IO.Tests
             Dictionary<string, object> example = new Dummy().GetExample();
             Assert.Equal(3, example.Count);
             Assert.Equal(new int[] { 1, 7 }, example["IndexOf(char[] values)"]);
-            Assert.Equal(false, example["Match(string pattern)"]);
+            Assert.Equal(true, example["Match(string pattern)"]);
             Assert.Equal("!tleW ollaH", example["Reverse()"]);
         }
     }
