@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace LansaNor.NET.Extensions.IO {
   public class Dummy {
     private static string DummyString = "Hallo Welt!";
-    private string x = XtString.FormatFill(DummyString, DummyString.Length + 5, '\t');
+    private string filledString = XtString.FormatFill(DummyString, DummyString.Length + 5, '\t');
     /// <summary>
     /// Keys name the call being shown and values hold what that call returned for DummyString.
     /// </summary>
